@@ -53,10 +53,13 @@ namespace PPDClient
           this.LoginSettings = SettingsUtil.GetLoginSettings(this.AgentCode.Text.Trim(), this.Password.Text.Trim());
           if (this.LoginSettings.ReturnCode != 0)
           {
-            // The submit button's DialogResult is OK, so it would close the dialog. Resetting to
-            // None keeps the form open when the service rejects the login.
+            // Only an accepted login closes the dialog with OK; a rejected one keeps it open.
             this.DialogResult = DialogResult.None;
             MessageBox.Show(this.LoginSettings.ReturnMessage);
+          }
+          else
+          {
+            this.DialogResult = DialogResult.OK;
           }
         }
         catch (Exception ex)
@@ -242,7 +245,6 @@ namespace PPDClient
       // submitButton
       // 
       this.submitButton.BackColor = System.Drawing.Color.SteelBlue;
-      this.submitButton.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.submitButton.ForeColor = System.Drawing.Color.White;
       this.submitButton.Location = new System.Drawing.Point(307, 198);
       this.submitButton.Name = "submitButton";
