@@ -108,12 +108,14 @@ namespace PPDClient.Stubs
             string body;
             try
             {
-                XmlDocument request = new XmlDocument();
-                request.Load(context.Request.InputStream);
-                XmlElement call = (XmlElement)request.GetElementsByTagName("Body", SoapNs)[0].SelectSingleNode("*");
-                MethodInfo operation = typeof(PolicyDownloadService).GetMethod(call.LocalName);
-                object[] arguments = operation.GetParameters().Select(p => call[p.Name, Ns] == null ? null :
-                    new XmlSerializer(p.ParameterType, new XmlRootAttribute(p.Name) { Namespace = Ns }).Deserialize(new XmlNodeReader(call[p.Name, Ns]))).ToArray();
+                XmlReader reader = XmlReader.Create(context.Request.InputStream);
+                reader.ReadToFollowing("Body", SoapNs);
+                reader.ReadStartElement();
+                reader.MoveToContent();
+                string name = reader.LocalName;
+                MethodInfo operation = typeof(PolicyDownloadService).GetMethod(name);
+                object[] arguments = operation.GetParameters().Select(p => !reader.ReadToFollowing(p.Name, Ns) ? null :
+                    new XmlSerializer(p.ParameterType, new XmlRootAttribute(p.Name) { Namespace = Ns }).Deserialize(reader)).ToArray();
                 object result = operation.Invoke(this, arguments);
                 using (Stream stream = File.Create(Path.Combine(this.folder, "data.xml")))
                 {
@@ -123,10 +125,10 @@ namespace PPDClient.Stubs
                 StringWriter text = new StringWriter();
                 using (XmlWriter writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true }))
                 {
-                    writer.WriteStartElement(call.LocalName + "Response", Ns);
+                    writer.WriteStartElement(name + "Response", Ns);
                     if (operation.ReturnType != typeof(void))
                     {
-                        new XmlSerializer(operation.ReturnType, new XmlRootAttribute(call.LocalName + "Result") { Namespace = Ns }).Serialize(writer, result);
+                        new XmlSerializer(operation.ReturnType, new XmlRootAttribute(name + "Result") { Namespace = Ns }).Serialize(writer, result);
                     }
                     writer.WriteEndElement();
                 }
