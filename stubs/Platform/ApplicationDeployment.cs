@@ -26,7 +26,7 @@ namespace System.Deployment.Application
 
         public Version CurrentVersion
         {
-            get { return Reflection.Assembly.GetEntryAssembly().GetName().Version; }
+            get { return typeof(ApplicationDeployment).Assembly.GetName().Version; }
         }
     }
 }
