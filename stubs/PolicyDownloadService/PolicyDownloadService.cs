@@ -298,6 +298,7 @@ namespace PPDClient.Stubs
                 {
                     string delivered = Path.Combine(this.folder, "delivered", tran.FileName);
                     Directory.CreateDirectory(Path.GetDirectoryName(delivered));
+                    File.Delete(delivered);
                     File.Move(Path.Combine(outbox, tran.FileName), delivered);
                     tran.FileName = null;
                 }
