@@ -33,7 +33,7 @@ namespace PPDClient
             this.agreementText.ReadOnly = true;
             this.agreementText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.agreementText.Size = new System.Drawing.Size(460, 280);
-            this.agreementText.TabIndex = 0;
+            this.agreementText.TabIndex = 2;
             this.agreementText.Text = "END USER LICENSE AGREEMENT\r\n\r\n" +
                 "Policy Downloader Plus (the \"Software\") is licensed, not sold, to the agency that installs it, for the sole purpose of downloading the policy files of that agency's agent codes from the policy download service.\r\n\r\n" +
                 "You may install the Software on the computers of your agency. You may not copy, modify, distribute or reverse engineer the Software.\r\n\r\n" +
@@ -47,7 +47,7 @@ namespace PPDClient
             this.acceptButton.Location = new System.Drawing.Point(316, 302);
             this.acceptButton.Name = "acceptButton";
             this.acceptButton.Size = new System.Drawing.Size(75, 23);
-            this.acceptButton.TabIndex = 1;
+            this.acceptButton.TabIndex = 0;
             this.acceptButton.Text = "Accept";
             // 
             // declineButton
@@ -56,7 +56,7 @@ namespace PPDClient
             this.declineButton.Location = new System.Drawing.Point(397, 302);
             this.declineButton.Name = "declineButton";
             this.declineButton.Size = new System.Drawing.Size(75, 23);
-            this.declineButton.TabIndex = 2;
+            this.declineButton.TabIndex = 1;
             this.declineButton.Text = "Decline";
             // 
             // EULA

@@ -31,7 +31,7 @@ namespace PPDClient
             this.helpText.ReadOnly = true;
             this.helpText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.helpText.Size = new System.Drawing.Size(410, 230);
-            this.helpText.TabIndex = 0;
+            this.helpText.TabIndex = 1;
             this.helpText.Text = "Policy Downloader Plus downloads your agency's policy files into a folder of this computer.\r\n\r\n" +
                 "Download Policies: downloads every policy file waiting for this computer's agent codes now. Each file gets the next free name of your file name mask, whose run of # is a sequence number.\r\n\r\n" +
                 "Settings: the download folder and the file name mask.\r\n\r\n" +
@@ -45,7 +45,7 @@ namespace PPDClient
             this.closeButton.Location = new System.Drawing.Point(347, 252);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(75, 23);
-            this.closeButton.TabIndex = 1;
+            this.closeButton.TabIndex = 0;
             this.closeButton.Text = "Close";
             // 
             // HelpForm
