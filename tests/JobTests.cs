@@ -98,7 +98,7 @@ namespace PPDClient.Tests
         [Fact]
         public void ScheduleCreatesTheSilentTask()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
+            string root = Path.GetDirectoryName(typeof(ServiceTest).Assembly.Location);
             while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root);
             Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs", "commands") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             string log = Path.Combine(this.Root, "schtasks.log");

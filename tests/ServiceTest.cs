@@ -31,7 +31,7 @@ namespace PPDClient.Tests
         {
             this.Downloads = Directory.CreateDirectory(Path.Combine(this.Root, "downloads")).FullName;
             this.Data = Path.Combine(this.Root, "data");
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleData");
+            string sample = Path.Combine(Path.GetDirectoryName(typeof(ServiceTest).Assembly.Location), "SampleData");
             foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(this.Data + file.Substring(sample.Length)));
