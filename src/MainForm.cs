@@ -56,6 +56,7 @@ namespace PPDClient
                 {
                     components.Dispose();
                 }
+                this.watcher.Dispose();
             }
             base.Dispose(disposing);
         }

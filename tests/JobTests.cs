@@ -205,6 +205,13 @@ namespace PPDClient.Tests
             Pump(() => ppdUrl.Visible);
             Assert.Equal("PPD Url: http://127.0.0.1/ppd", ppdUrl.Text);
             main.Close();
+
+            // Once the window is gone, its watcher raises nothing more.
+            bool raised = false;
+            ((FileSystemWatcher)typeof(MainForm).GetField("watcher", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Changed += (sender, e) => raised = true;
+            File.WriteAllText(SettingsUtil.GetConfigEntryPath("PPDURLOverride"), "http://127.0.0.1/other");
+            Pump(() => raised);
+            Assert.False(raised);
         }
 
         [Fact]
