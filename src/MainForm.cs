@@ -327,20 +327,20 @@ namespace PPDClient
 
         private void btnSettings_Click(object sender, System.EventArgs e)
         {
-            SettingsForm f2 = new SettingsForm();
-            f2.ShowDialog(this);
+            SettingsForm settingsForm = new SettingsForm();
+            settingsForm.ShowDialog(this);
         }
 
         private void btnSched_Click(object sender, System.EventArgs e)
         {
-            ScheduleForm f3 = new ScheduleForm();
-            f3.ShowDialog();
+            ScheduleForm scheduleForm = new ScheduleForm();
+            scheduleForm.ShowDialog();
         }
 
         private void btnManage_Click(object sender, System.EventArgs e)
         {
-            AgentCodeManagement f4 = new AgentCodeManagement();
-            f4.ShowDialog();
+            AgentCodeManagement agentCodeManagement = new AgentCodeManagement();
+            agentCodeManagement.ShowDialog();
         }
 
         private void btnDnld_Click(object sender, System.EventArgs e)
