@@ -8,7 +8,7 @@ namespace PPDClient
     using PPDClient.PolicyDownload;
 
     /// <summary>
-    ///Summary description for Form1.
+    /// Summary description for MainForm.
     /// </summary>
     public class MainForm : Form
     {
@@ -112,12 +112,12 @@ namespace PPDClient
                 // download still goes ahead.
                 if (this.RunSilent && (response.PPDFile != null))
                 {
-                    string test = response.PPDFile.ClientFilePath;
-                    DirectoryInfo di = new DirectoryInfo(test);
+                    string clientFilePath = response.PPDFile.ClientFilePath;
+                    DirectoryInfo di = new DirectoryInfo(clientFilePath);
 
                     if (di.Exists == false)
                     {
-                        MessageBox.Show("An error occurred completing your scheduled download to the following path " + test + "  \r\nThe drive and/or directory were not accessible at the time your download was attempted. Please manually download your files in order to keep your management system current.  To resolve this error: Check with your network or office administrator to ensure that your download is scheduled at a time when the drive and directory are consistently accessible.");
+                        MessageBox.Show("An error occurred completing your scheduled download to the following path " + clientFilePath + "  \r\nThe drive and/or directory were not accessible at the time your download was attempted. Please manually download your files in order to keep your management system current.  To resolve this error: Check with your network or office administrator to ensure that your download is scheduled at a time when the drive and directory are consistently accessible.");
                         this.CloseAfterScheduledRun = false;
                     }
                 }
