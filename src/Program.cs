@@ -72,14 +72,14 @@ namespace PPDClient
 
             bool NotRegistered = true;
 
-            bool UseExistingUser = true;
+            bool NewMachine = true;
 
             // With no stored machine key the status check is skipped. NotRegistered and
-            // UseExistingUser then both stay true, so the EULA, login, setup, schedule and
+            // NewMachine then both stay true, so the EULA, login, setup, schedule and
             // confirmation dialogs all run.
             if (SettingsUtil.GetPPDMachineKey() != string.Empty)
             {
-                UseExistingUser = false;
+                NewMachine = false;
                 PolicyDownload.PPDMachineStatusResponse response;
 
                 try
@@ -185,7 +185,7 @@ namespace PPDClient
             }
 
 
-            if (UseExistingUser)
+            if (NewMachine)
             {
 
                 ScheduleForm scheduleForm = new ScheduleForm();
@@ -196,7 +196,7 @@ namespace PPDClient
             }
 
 
-            if (UseExistingUser)
+            if (NewMachine)
             {
 
                 ConfirmationForm confirmationForm = new ConfirmationForm();
