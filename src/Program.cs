@@ -191,7 +191,7 @@ namespace PPDClient
                 ScheduleForm scheduleForm = new ScheduleForm();
                 scheduleForm.InRegistration = true;
 
-                DialogResult result = scheduleForm.ShowDialog();
+                scheduleForm.ShowDialog();
 
             }
 
@@ -201,7 +201,7 @@ namespace PPDClient
 
                 ConfirmationForm confirmationForm = new ConfirmationForm();
 
-                DialogResult result = confirmationForm.ShowDialog();
+                confirmationForm.ShowDialog();
 
             }
 
